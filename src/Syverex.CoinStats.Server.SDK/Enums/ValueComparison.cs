@@ -1,0 +1,9 @@
+namespace Server.Syverex.CoinStats.SDK.Enums
+{
+    public enum ValueComparison
+    {
+        IsLessThan,
+
+        IsGreaterThan
+    }
+}

@@ -1,0 +1,7 @@
+namespace Server.Syverex.CoinStats.SDK.Models.Responses.Customer
+{
+    public class CoinMoodResponse
+    {
+        public double Mood { get; set; }
+    }
+}
