@@ -22,7 +22,7 @@ namespace Server.Lib.ApiInteraction.Concrete
 
         public async Task<TResponse> RequestAsync<TResponse, TQuery>(string path, object request, TQuery query)
         {
-            var message = new HttpRequestMessage(HttpMethod.Post, query == null ? path : $"{path}?{query}") { Content = JsonContent.Create(request) };
+            using var message = new HttpRequestMessage(HttpMethod.Post, query == null ? path : $"{path}?{query}") { Content = JsonContent.Create(request) };
             foreach (var header in _requestContainer.Headers)
             {
                 message.Headers.Add(header.Key, header.Value);
