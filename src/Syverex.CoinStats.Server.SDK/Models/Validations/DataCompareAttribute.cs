@@ -25,10 +25,10 @@ namespace Server.Syverex.CoinStats.SDK.Models.Validations
         /// <summary>
         /// Given value to compare, that represents types for Comparison validation
         /// </summary>
-        /// <param name="value1">Value of type <see cref="DateTimeOffset" /></param>
-        protected override ValidationResult IsValid(object value1, ValidationContext validationContext)
+        /// <param name="value">Value of type <see cref="DateTimeOffset" /></param>
+        protected override ValidationResult IsValid(object value, ValidationContext validationContext)
         {
-            if (value1 == null)
+            if (value == null)
             {
                 return ValidationResult.Success!;
             }
@@ -40,18 +40,18 @@ namespace Server.Syverex.CoinStats.SDK.Models.Validations
                 return ValidationResult.Success!;
             }
 
-            if (value1.GetType() == typeof(DateTimeOffset))
+            if (value.GetType() == typeof(DateTimeOffset))
             {
-                DateTimeOffset value = (DateTimeOffset)value1;
+                DateTimeOffset date = (DateTimeOffset)value;
                 DateTimeOffset compareTo = (DateTimeOffset)compareToObj;
                 switch (ComparisonOperator)
                 {
                     case ValueComparison.IsLessThan:
-                        if (value < compareTo) return ValidationResult.Success!;
+                        if (date < compareTo) return ValidationResult.Success!;
                         else return new(ErrorMessage);
 
                     case ValueComparison.IsGreaterThan:
-                        if (value > compareTo) return ValidationResult.Success!;
+                        if (date > compareTo) return ValidationResult.Success!;
                         else return new(ErrorMessage);
                 }
             }
